@@ -9,12 +9,13 @@ namespace ImplantRadiation
             string resource = this.textBoxUseLANPort.Text;
             if (Module1.LANPortRadiobutton != 1)
             {
-                if (this.textBoxGPIBAddress.Text.Trim() == "")
+                string address = this.textBoxGPIBAddress.Text.Trim();
+                if (address == "")
                 {
                     this.label_Status.Text = "Ensure SMx GPIB Addr Entered";
                     return;
                 }
-                resource = "GPIB0::" + this.textBoxGPIBAddress.Text.Trim() + "::INSTR";
+                resource = "GPIB0::" + address + "::INSTR";
             }
             if (Module1.Session != 0)
             {
@@ -46,26 +47,32 @@ namespace ImplantRadiation
         }
         private void button_TC27_2_TS1_Click(object sender, EventArgs e)
         {
-            this.SendSignal(sender, "FREQ 150 kHz", "POW 0 dBm", "PULM:STAT OFF", "OUTP ON");
+            this.SendSignal(sender, "150 kHz", false);
         }
         private void button_TC27_2_TS2_Click(object sender, EventArgs e)
         {
-            this.SendSignal(sender, "FREQ 150 kHz", "POW 0 dBm", "PULM:PER 1 s", "PULM:WIDT 100 ms", "PULM:STAT ON", "OUTP ON");
+            this.SendSignal(sender, "150 kHz", true);
         }
         private void button_TC27_3_TS_Click(object sender, EventArgs e)
         {
-            this.SendSignal(sender, "FREQ 10 MHz", "POW 0 dBm", "PULM:PER 1 s", "PULM:WIDT 100 ms", "PULM:STAT ON", "OUTP ON");
+            this.SendSignal(sender, "10 MHz", true);
         }
         private void button_TC27_4_TS_Click(object sender, EventArgs e)
         {
-            this.SendSignal(sender, "FREQ 450 MHz", "POW 0 dBm", "PULM:PER 1 s", "PULM:WIDT 100 ms", "PULM:STAT ON", "OUTP ON");
+            this.SendSignal(sender, "450 MHz", true);
         }
-        private void SendSignal(object sender, params string[] commands)
+        private void SendSignal(object sender, string frequency, bool bursts)
         {
-            foreach (string command in commands)
+            // Bursts are 100 ms of carrier once a second; without them the sine is continuous.
+            Module1.Send("FREQ " + frequency);
+            Module1.Send("POW 0 dBm");
+            if (bursts)
             {
-                Module1.Send(command);
+                Module1.Send("PULM:PER 1 s");
+                Module1.Send("PULM:WIDT 100 ms");
             }
+            Module1.Send(bursts ? "PULM:STAT ON" : "PULM:STAT OFF");
+            Module1.Send("OUTP ON");
             this.label_Status.Text = ((System.Windows.Forms.Button)sender).Text;
             this.label_Status2.Text = "Signal On";
         }
