@@ -42,10 +42,9 @@ namespace ImplantRadiation
         }
         private void DisposeComponents()
         {
-            System.ComponentModel.Container container = this.components;
-            if (container != null)
+            if (this.components != null)
             {
-                ((IDisposable)container).Dispose();
+                this.components.Dispose();
             }
         }
         private void InitializeComponent()
