@@ -24,17 +24,17 @@ namespace ImplantRadiation
         private System.ComponentModel.Container components;
         public Form1()
         {
-            // The flag stays false if InitializeComponent throws, so the finally block disposes
+            // initialized stays false if InitializeComponent throws, so the finally block disposes
             // the half-built form before the exception leaves the constructor.
-            bool flag = false;
+            bool initialized = false;
             try
             {
                 this.InitializeComponent();
-                flag = true;
+                initialized = true;
             }
             finally
             {
-                if (!flag)
+                if (!initialized)
                 {
                     base.Dispose(true);
                 }
